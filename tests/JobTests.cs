@@ -13,6 +13,7 @@ namespace G_MPS_Reporter.Tests
     {
         private const string Ok = "{\"Success\":true,\"Error\":\"\"}";
         private readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reporter.exe");
         private readonly string xml;
         private readonly string layout;
 
@@ -44,7 +45,6 @@ namespace G_MPS_Reporter.Tests
 
         private string Reporter(string job)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reporter.exe");
             return Run("mono", "\"" + exe + "\" \"" + Write("job.json", job) + "\"");
         }
 
@@ -85,7 +85,6 @@ namespace G_MPS_Reporter.Tests
         [Fact]
         public void Mistakes_AreReportedAndSwitchedOffStepsAreSkipped()
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reporter.exe");
             Assert.StartsWith("{\"Success\":false,\"Error\":\"Could not find file", Run("mono", "\"" + exe + "\" \"" + Path.Combine(dir, "none.json") + "\""));
             Assert.Equal("{\"Success\":false,\"Error\":\"The object could not be deserialized.\"}", Reporter("null"));
             Assert.Equal("{\"Success\":false,\"Error\":\"Specified argument was out of the range of valid values.\"}", Reporter("{\"Method\":7}"));
