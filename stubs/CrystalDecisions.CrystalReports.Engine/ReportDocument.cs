@@ -1,7 +1,7 @@
 // A plain stand-in for the Crystal Reports runtime, which runs on Windows alone. It does not
 // read or render the layout, whose content is the runtime's own format: Load checks that the
 // file exists and keeps its path, SetDataSource keeps the data set, and PrintToPrinter prints
-// through a System.Drawing.Printing.PrintDocument with exactly the given settings a title line
+// through a System.Drawing.Printing.PrintDocument with exactly the given settings: a title line
 // with the layout's file name, then one line for each row of each table ("Column: value" pairs),
 // over as many pages as that takes.
 using System;
