@@ -76,10 +76,16 @@ namespace G_MPS_Reporter.Tests
         {
             int reports = Jobs("Report"), labels = Jobs("Label");
             string pdf = Path.Combine(dir, "report.pdf");
-            Assert.Equal(Ok, Reporter("{\"Method\":\"GenerateReport\",\"ReportDataGenerateReport\":{\"ReportFullPath\":\"" + layout + "\",\"XmlFullPath\":\"" + xml + "\",\"PdfPrinter\":\"PDF\",\"PdfFullPath\":\"" + pdf + "\",\"IsPrintReport\":true,\"ReportPrinter\":\"Report\",\"LabelPrinter\":\"Label\",\"IsPrintLabel\":true,\"DefaultLabelReportFullPath\":\"" + layout + "\"}}"));
+            string job = "{\"Method\":\"GenerateReport\",\"ReportDataGenerateReport\":{\"ReportFullPath\":\"" + layout + "\",\"XmlFullPath\":\"" + xml + "\",\"PdfPrinter\":\"PDF\",\"PdfFullPath\":\"" + pdf + "\",\"IsPrintReport\":true,\"ReportPrinter\":\"Report\",\"LabelPrinter\":\"Label\",\"IsPrintLabel\":true,\"DefaultLabelReportFullPath\":\"" + layout + "\"}}";
+            Assert.Equal(Ok, Reporter(job));
             Assert.True(new FileInfo(pdf).Length > 0);
             Assert.Equal(reports + 1, Jobs("Report"));
             Assert.Equal(labels + 1, Jobs("Label"));
+
+            // An empty ReportFullPath switches off the PDF and the paper report, not the label.
+            Assert.Equal(Ok, Reporter(job.Replace("\"ReportFullPath\":\"" + layout, "\"ReportFullPath\":\"")));
+            Assert.Equal(reports + 1, Jobs("Report"));
+            Assert.Equal(labels + 2, Jobs("Label"));
         }
 
         [Fact]

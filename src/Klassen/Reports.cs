@@ -118,41 +118,41 @@ namespace G_MPS_Reporter.Klassen
             {
                 using (ReportDocument reportDocument = new ReportDocument())
                 {
-                    // With an empty path no layout is loaded, yet SetDataSource and any printing
-                    // still run on the unloaded document.
-                    if (!string.IsNullOrEmpty(reportFullPath))
-                    {
-                        reportDocument.Load(reportFullPath);
-                    }
-
                     DataSet dataSet = new DataSet();
 
                     dataSet.ReadXml(xmlFullPath);
-                    reportDocument.SetDataSource(dataSet);
 
-                    if (!string.IsNullOrEmpty(pdfPrinter))
+                    // With an empty path no layout is loaded, so the PDF and the paper report are
+                    // skipped; the label below still runs.
+                    if (!string.IsNullOrEmpty(reportFullPath))
                     {
-                        // Full Pdf Printer
-                        PrintDocument pdfPdoc = new PrintDocument();
-                        pdfPdoc.PrinterSettings.PrinterName = pdfPrinter;
-                        pdfPdoc.PrinterSettings.PrintFileName = pdfFullPath;
-                        pdfPdoc.PrinterSettings.PrintToFile = true;
+                        reportDocument.Load(reportFullPath);
+                        reportDocument.SetDataSource(dataSet);
 
-                        PageSettings pdfPset = new PageSettings();
-                        reportDocument.PrintToPrinter(pdfPdoc.PrinterSettings, pdfPset, false);
-                    }
+                        if (!string.IsNullOrEmpty(pdfPrinter))
+                        {
+                            // Full Pdf Printer
+                            PrintDocument pdfPdoc = new PrintDocument();
+                            pdfPdoc.PrinterSettings.PrinterName = pdfPrinter;
+                            pdfPdoc.PrinterSettings.PrintFileName = pdfFullPath;
+                            pdfPdoc.PrinterSettings.PrintToFile = true;
 
-                    // The non-short-circuit & evaluates both sides; with plain bools the result is
-                    // the same as &&.
-                    if (!string.IsNullOrEmpty(reportPrinter) & isPrintReport)
-                    {
-                        // Full Report Printer
-                        PrintDocument fullReportPdoc = new PrintDocument();
-                        fullReportPdoc.PrinterSettings.PrinterName = reportPrinter;
-                        fullReportPdoc.PrinterSettings.PrintToFile = false;
+                            PageSettings pdfPset = new PageSettings();
+                            reportDocument.PrintToPrinter(pdfPdoc.PrinterSettings, pdfPset, false);
+                        }
 
-                        PageSettings fullReportPset = new PageSettings();
-                        reportDocument.PrintToPrinter(fullReportPdoc.PrinterSettings, fullReportPset, false);
+                        // The non-short-circuit & evaluates both sides; with plain bools the result is
+                        // the same as &&.
+                        if (!string.IsNullOrEmpty(reportPrinter) & isPrintReport)
+                        {
+                            // Full Report Printer
+                            PrintDocument fullReportPdoc = new PrintDocument();
+                            fullReportPdoc.PrinterSettings.PrinterName = reportPrinter;
+                            fullReportPdoc.PrinterSettings.PrintToFile = false;
+
+                            PageSettings fullReportPset = new PageSettings();
+                            reportDocument.PrintToPrinter(fullReportPdoc.PrinterSettings, fullReportPset, false);
+                        }
                     }
                 }
 
