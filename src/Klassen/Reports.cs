@@ -18,21 +18,23 @@ namespace G_MPS_Reporter.Klassen
         {
             try
             {
-                ReportDocument reportDocument = new ReportDocument();
-                reportDocument.Load(filename);
-                DataSet dataSet = new DataSet();
-                dataSet.ReadXml(filePath);
-                reportDocument.SetDataSource(dataSet);
+                using (ReportDocument reportDocument = new ReportDocument())
+                {
+                    reportDocument.Load(filename);
+                    DataSet dataSet = new DataSet();
+                    dataSet.ReadXml(filePath);
+                    reportDocument.SetDataSource(dataSet);
 
-                // Label Printer
-                PrintDocument fullLabelPdoc = new PrintDocument();
-                fullLabelPdoc.PrinterSettings.PrinterName = labelPrinter;
-                fullLabelPdoc.PrinterSettings.PrintToFile = false;
+                    // Label Printer
+                    PrintDocument fullLabelPdoc = new PrintDocument();
+                    fullLabelPdoc.PrinterSettings.PrinterName = labelPrinter;
+                    fullLabelPdoc.PrinterSettings.PrintToFile = false;
 
-                PageSettings fullLabelPset = new PageSettings();
-                // Passing false for collation; the PageSettings are new defaults, not taken from
-                // the printer.
-                reportDocument.PrintToPrinter(fullLabelPdoc.PrinterSettings, fullLabelPset, false);
+                    PageSettings fullLabelPset = new PageSettings();
+                    // Passing false for collation; the PageSettings are new defaults, not taken from
+                    // the printer.
+                    reportDocument.PrintToPrinter(fullLabelPdoc.PrinterSettings, fullLabelPset, false);
+                }
 
                 error = string.Empty;
                 return true;
@@ -53,37 +55,39 @@ namespace G_MPS_Reporter.Klassen
         {
             try
             {
-                ReportDocument reportDocument = new ReportDocument();
-                reportDocument.Load(filename);
-                DataSet dataSet = new DataSet();
-                dataSet.ReadXml(xmlFilePath);
-                reportDocument.SetDataSource(dataSet);
-
-                // Pdf Printer
-                PrintDocument fullPdfPdoc = new PrintDocument();
-                fullPdfPdoc.PrinterSettings.PrinterName = pdfPrinter;
-                fullPdfPdoc.PrinterSettings.PrintFileName = pdfFilePath;
-                // PrintToFile with PrintFileName sends the PDF printer's output to pdfFilePath
-                // instead of a dialog.
-                fullPdfPdoc.PrinterSettings.PrintToFile = true;
-
-                PageSettings fullPdfPset = new PageSettings();
-                reportDocument.PrintToPrinter(fullPdfPdoc.PrinterSettings, fullPdfPset, false);
-
-                // Warten bis Datei wieder frei ist.
-                Task.Delay(500).Wait();
-
-                // The same loaded document is printed a second time, so both outputs come from one
-                // data binding.
-                if (printGroupReport)
+                using (ReportDocument reportDocument = new ReportDocument())
                 {
-                    // Full Report Printer
-                    PrintDocument fullReportPdoc = new PrintDocument();
-                    fullReportPdoc.PrinterSettings.PrinterName = reportPrinter;
-                    fullReportPdoc.PrinterSettings.PrintToFile = false;
+                    reportDocument.Load(filename);
+                    DataSet dataSet = new DataSet();
+                    dataSet.ReadXml(xmlFilePath);
+                    reportDocument.SetDataSource(dataSet);
 
-                    PageSettings fullReportPset = new PageSettings();
-                    reportDocument.PrintToPrinter(fullReportPdoc.PrinterSettings, fullReportPset, false);
+                    // Pdf Printer
+                    PrintDocument fullPdfPdoc = new PrintDocument();
+                    fullPdfPdoc.PrinterSettings.PrinterName = pdfPrinter;
+                    fullPdfPdoc.PrinterSettings.PrintFileName = pdfFilePath;
+                    // PrintToFile with PrintFileName sends the PDF printer's output to pdfFilePath
+                    // instead of a dialog.
+                    fullPdfPdoc.PrinterSettings.PrintToFile = true;
+
+                    PageSettings fullPdfPset = new PageSettings();
+                    reportDocument.PrintToPrinter(fullPdfPdoc.PrinterSettings, fullPdfPset, false);
+
+                    // Warten bis Datei wieder frei ist.
+                    Task.Delay(500).Wait();
+
+                    // The same loaded document is printed a second time, so both outputs come from one
+                    // data binding.
+                    if (printGroupReport)
+                    {
+                        // Full Report Printer
+                        PrintDocument fullReportPdoc = new PrintDocument();
+                        fullReportPdoc.PrinterSettings.PrinterName = reportPrinter;
+                        fullReportPdoc.PrinterSettings.PrintToFile = false;
+
+                        PageSettings fullReportPset = new PageSettings();
+                        reportDocument.PrintToPrinter(fullReportPdoc.PrinterSettings, fullReportPset, false);
+                    }
                 }
 
                 error = string.Empty;
