@@ -1,5 +1,3 @@
-using G_MPS_Reporter;
-
 namespace G_MPS_Reporter.Klassen
 {
     // Properties for the entire report.

@@ -1,5 +1,3 @@
-using G_MPS_Reporter.Models;
-
 namespace G_MPS_Reporter.Models
 {
     /// <summary>
